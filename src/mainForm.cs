@@ -65,13 +65,14 @@ namespace FoxCleaner
                 if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     string pathFile = openFileDialog.FileName;
-                    // currentVersion is replaced even when the new choice is rejected, so later
-                    // scans use the last picked file's version.
+                    // currentVersion is replaced even when the new choice is rejected, so Scan
+                    // stays disabled until a supported file is picked.
                     currentVersion = new Version(pathFile);
                     if (currentVersion.IsCompatibleVersion())
                     {
                         FileInfo f1 = new FileInfo(pathFile);
                         selectedPath = f1.DirectoryName;
+                        FcConfig.UpdateString(FcConfig.LAST_DIRECTORY_KEY, selectedPath);
                     }
                     else
                     {
@@ -162,7 +163,10 @@ namespace FoxCleaner
             EnabledControls((int) Step.InProgress);
             mainList.Items.Clear();
             txtPath.Text = FindFoxmailPath(txtPath.Text);
-            EnabledControls((int) Step.Ready2Scan);
+            if (currentVersion != null && currentVersion.IsCompatibleVersion())
+                EnabledControls((int) Step.Ready2Scan);
+            else
+                EnabledControls((int) Step.Initial);
         }
 
         public MainForm()
