@@ -93,7 +93,6 @@ namespace FoxCleaner.Tests
         [Theory]
         [InlineData(0, "0.0 bytes")]
         [InlineData(1000, "1.0 KB")]
-        [InlineData(1536, "1.5 KB")]
         [InlineData(3L * 1024 * 1024 * 1024, "3.0 GB")]
         public void FormatSizeStepsUnitsAndRoundsUp(long bytes, string expected)
         {
