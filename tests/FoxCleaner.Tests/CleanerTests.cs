@@ -16,11 +16,12 @@ namespace FoxCleaner.Tests
     {
         static readonly string binDir = AppDomain.CurrentDomain.BaseDirectory;
         readonly string foxmailDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        string FoxmailExe => Path.Combine(foxmailDir, "Foxmail.exe");
 
         public CleanerTests()
         {
             Directory.CreateDirectory(foxmailDir);
-            File.Copy(Path.Combine(binDir, "Foxmail.exe"), Path.Combine(foxmailDir, "Foxmail.exe"));
+            File.Copy(Path.Combine(binDir, "Foxmail.exe"), FoxmailExe);
             // Batches opens the batch file by its bare name, as the program does from its own folder.
             Directory.SetCurrentDirectory(binDir);
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
@@ -43,8 +44,7 @@ namespace FoxCleaner.Tests
 
         Batches ScannedBatches()
         {
-            var version = new Version(Path.Combine(foxmailDir, "Foxmail.exe"));
-            var jobs = new Batches(foxmailDir, version);
+            var jobs = new Batches(foxmailDir, new Version(FoxmailExe));
             jobs.Scan();
             return jobs;
         }
@@ -52,7 +52,7 @@ namespace FoxCleaner.Tests
         [Fact]
         public void StandInVersionIsCompatibleAndNamesTheBatchFile()
         {
-            var version = new Version(Path.Combine(foxmailDir, "Foxmail.exe"));
+            var version = new Version(FoxmailExe);
             Assert.True(version.IsCompatibleVersion());
             Assert.Equal("fm7xbatches.json", version.JsonBatch);
             Assert.Equal("7.2", version.ToString());
