@@ -64,6 +64,11 @@ namespace FoxCleaner
         public Action Worker { get; set; }
 
         /// <summary>
+        /// What the worker threw, or null when it ran to the end; read it once the form has closed.
+        /// </summary>
+        public Exception Error { get; private set; }
+
+        /// <summary>
         /// The worker is required; it runs when the form loads.
         /// </summary>
         public WaitForm(Action worker)
@@ -84,6 +89,7 @@ namespace FoxCleaner
             // thread.
             Task.Factory.StartNew(Worker).ContinueWith(t =>
             {
+                Error = t.Exception?.InnerException;
                 Close();
             }, TaskScheduler.FromCurrentSynchronizationContext());
         }

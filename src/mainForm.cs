@@ -88,6 +88,19 @@ namespace FoxCleaner
             return selectedPath;
         }
 
+        /// <summary>
+        /// Shows what stopped a scan or clean; the list no longer matches the folder, so only Find
+        /// and Scan stay enabled.
+        /// </summary>
+        private bool WorkerFailed(WaitForm waitF)
+        {
+            if (waitF.Error == null)
+                return false;
+            MessageBox.Show(waitF.Error.Message, Properties.Resources.Warning, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            EnabledControls((int)Step.Ready2Scan);
+            return true;
+        }
+
         private void Scan(object sender, EventArgs e)
         {
             EnabledControls((int) Step.InProgress);
@@ -100,6 +113,8 @@ namespace FoxCleaner
             using (WaitForm waitF = new WaitForm(jobs.Scan))
             {
                 waitF.ShowDialog(this);
+                if (WorkerFailed(waitF))
+                    return;
             }
 
             foreach (string[] row in jobs.GetListViewInfo())
@@ -139,6 +154,8 @@ namespace FoxCleaner
                 using (WaitForm waitF = new WaitForm(jobs.Clean))
                 {
                     waitF.ShowDialog(this);
+                    if (WorkerFailed(waitF))
+                        return;
                 }
 
                 foreach (ListViewItem item in mainList.CheckedItems)

@@ -90,6 +90,18 @@ namespace FoxCleaner.Tests
             Assert.True(File.Exists(log));
         }
 
+        [Fact]
+        public void WaitFormHandsOnWhatStoppedTheWorker()
+        {
+            // The program's message loop posts the closing back through this context.
+            SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+            using (var waitF = new WaitForm(() => throw new IOException("in use")))
+            {
+                waitF.ShowDialog();
+                Assert.IsType<IOException>(waitF.Error);
+            }
+        }
+
         [Theory]
         [InlineData(0, "0.0 bytes")]
         [InlineData(1000, "1.0 KB")]
