@@ -40,10 +40,10 @@ namespace FoxCleaner
         private void Extract(string file)
         {
             string sV = "0";
-            string version = FileVersionInfo.GetVersionInfo(file).FileVersion;
+            string version = FileVersionInfo.GetVersionInfo(file).FileVersion ?? "";
             version = version.Replace(" ", string.Empty).Replace(",", ".");
             _fmFullVersion = version;
-            var reV = new Regex(@"^\d[.]\d*");
+            var reV = new Regex(@"^\d+[.]\d*");
             var matches = reV.Matches(version);
             if (matches.Count > 0)
                 sV = matches[0].Value;
