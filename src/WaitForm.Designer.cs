@@ -17,6 +17,11 @@ namespace FoxCleaner
             {
                 components.Dispose();
             }
+            // The spinner's timer belongs to no container, so it would tick on after the form.
+            if (disposing && (rotationTimer != null))
+            {
+                rotationTimer.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -57,8 +57,10 @@ namespace FoxCleaner
             gfx.TranslateTransform((float)(-bmp.Width / 2), (float)(-bmp.Height / 2));
             gfx.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             gfx.DrawImage(img, 0, 0);
+            gfx.Dispose();
             e.Graphics.TranslateTransform(15, (float)(this.Height / 2));
             e.Graphics.DrawImage(bmp, 0, -(bmp.Height / 2));
+            bmp.Dispose();
         }
 
         public Action Worker { get; set; }
@@ -121,6 +123,7 @@ namespace FoxCleaner
 
             //draw passed in image onto graphics object
             g.DrawImage(image, new PointF(0, 0));
+            g.Dispose();
 
             return rotatedBmp;
         }

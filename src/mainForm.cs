@@ -165,8 +165,10 @@ namespace FoxCleaner
                     this.Refresh();
                 }
 
-                MessageForm confirmForm = new MessageForm();
-                confirmForm.ShowDialog(this);
+                using (MessageForm confirmForm = new MessageForm())
+                {
+                    confirmForm.ShowDialog(this);
+                }
                 // Select and Clean stay disabled until a new scan, because the cleaned selection
                 // is now empty.
                 EnabledControls((int)Step.Ready2Scan);
