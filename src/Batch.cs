@@ -92,6 +92,7 @@ namespace FoxCleaner
         public void Scan(string foxmailDir, string foxmailVersion)
         {
             filesSelection = null;
+            filesSelectionSize = 0;
             foreach (Instruction instruction in Instructions)
             {
                 string[] files;
@@ -129,7 +130,7 @@ namespace FoxCleaner
                         filesSelection = files;
                     }
                     // The size is recomputed only when a folder exists, so a batch whose paths are
-                    // all missing keeps the size from the previous scan.
+                    // all missing keeps the 0 set above.
                     CalculateSize();
                 }
             }
