@@ -57,7 +57,7 @@ namespace FoxCleaner
             string selectedPath = path;
             using (OpenFileDialog openFileDialog = new OpenFileDialog())
             {
-                openFileDialog.InitialDirectory = path ?? Properties.Resources.c_;
+                openFileDialog.InitialDirectory = string.IsNullOrEmpty(path) ? Properties.Resources.c_ : path;
                 openFileDialog.Filter = Properties.Resources.foxmailFilter;
                 openFileDialog.FilterIndex = 2;
                 openFileDialog.RestoreDirectory = true;
