@@ -70,8 +70,7 @@ namespace FoxCleaner
                     currentVersion = new Version(pathFile);
                     if (currentVersion.IsCompatibleVersion())
                     {
-                        FileInfo f1 = new FileInfo(pathFile);
-                        selectedPath = f1.DirectoryName;
+                        selectedPath = new FileInfo(pathFile).DirectoryName;
                         FcConfig.UpdateString(FcConfig.LAST_DIRECTORY_KEY, selectedPath);
                     }
                     else
@@ -143,10 +142,10 @@ namespace FoxCleaner
                 )
             {
                 List<string> checkedBatches = new List<string>();
-                foreach (ListViewItem name in mainList.CheckedItems)
+                foreach (ListViewItem item in mainList.CheckedItems)
                 {
                     // Sub-item 1 is the batch name, which is what Batches.Clean matches against.
-                    checkedBatches.Add(name.SubItems[1].Text);
+                    checkedBatches.Add(item.SubItems[1].Text);
                 }
 
                 jobs.CheckedItems = checkedBatches;
@@ -193,7 +192,7 @@ namespace FoxCleaner
             InitializeComponent();
             EnabledControls((int) Step.Initial);
             FcConfig.InitializeLastDirectory();
-            txtPath.Text = FcConfig.ReadString("LastDirectory");
+            txtPath.Text = FcConfig.ReadString(FcConfig.LAST_DIRECTORY_KEY);
             // Scanning is enabled at startup only if the executable exists in the stored folder
             // and its version is supported.
             string fPath = txtPath.Text +  Properties.Resources.exe;
