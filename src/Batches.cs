@@ -21,18 +21,16 @@ namespace FoxCleaner
 
         private static T GetJsonGenericType<T>(string strJSON)
         { 
-            return (T)Convert.ChangeType(JsonSerializer.Deserialize<T>(strJSON), typeof(T));
+            return JsonSerializer.Deserialize<T>(strJSON);
         }
 
         private string ReadFile(string filePath)
         {
-            int counter = 0;
             string line, fileContent = "";
             System.IO.StreamReader file = new System.IO.StreamReader(filePath);
             while ((line = file.ReadLine()) != null)
             {
                 fileContent += line;
-                counter++;
             }
             file.Close();
             return fileContent;
@@ -144,10 +142,10 @@ namespace FoxCleaner
         /// The batch file is chosen by the version, and the full version string replaces
         /// &lt;&lt;version&gt;&gt; in paths during scanning.
         /// </summary>
-        public Batches(string foxmailDir, Version options)
+        public Batches(string foxmailDir, Version version)
         {
-            _list = GetJsonGenericType<List<Batch>>(ReadFile(options.JsonBatch));
-            _version = options.GetVersion();
+            _list = GetJsonGenericType<List<Batch>>(ReadFile(version.JsonBatch));
+            _version = version.GetVersion();
             _foxmailDir = foxmailDir;
         }
 
