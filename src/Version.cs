@@ -23,7 +23,7 @@ namespace FoxCleaner
             {
                 string jsonFile = "";
                 // Only versions above 7 have a batch file; otherwise the name is empty.
-                if (_fmVersion > (float)7)
+                if (_fmVersion > 7)
                     jsonFile = "fm7xbatches.json";
                 return jsonFile;
             }
@@ -32,7 +32,7 @@ namespace FoxCleaner
         public bool IsCompatibleVersion()
         {
             bool OK = false;
-            if(_fmVersion > (float)7)
+            if(_fmVersion > 7)
                 OK = true;
             return OK;
         } 

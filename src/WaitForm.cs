@@ -52,13 +52,13 @@ namespace FoxCleaner
 
             Bitmap bmp = new Bitmap(img.Width, img.Height);
             Graphics gfx = Graphics.FromImage(bmp);
-            gfx.TranslateTransform((float)(bmp.Width / 2), (float)(bmp.Height / 2));
+            gfx.TranslateTransform(bmp.Width / 2, bmp.Height / 2);
             gfx.RotateTransform(angle);
-            gfx.TranslateTransform((float)(-bmp.Width / 2), (float)(-bmp.Height / 2));
+            gfx.TranslateTransform(-bmp.Width / 2, -bmp.Height / 2);
             gfx.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             gfx.DrawImage(img, 0, 0);
             gfx.Dispose();
-            e.Graphics.TranslateTransform(15, (float)(this.Height / 2));
+            e.Graphics.TranslateTransform(15, this.Height / 2);
             e.Graphics.DrawImage(bmp, 0, -(bmp.Height / 2));
             bmp.Dispose();
         }
