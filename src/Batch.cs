@@ -79,8 +79,7 @@ namespace FoxCleaner
             {
                 if (!Directory.Exists(file) & File.Exists(file))
                 {
-                    long fileLength = new FileInfo(file).Length;
-                    filesSelectionSize += fileLength;
+                    filesSelectionSize += new FileInfo(file).Length;
                 }
             }
         }
@@ -122,8 +121,7 @@ namespace FoxCleaner
                     files = Directory.GetFiles(reportPath, instruction.Filter, option);
                     if (filesSelection != null)
                     {
-                        string[] result = filesSelection.Union(files).ToArray();
-                        filesSelection = result;
+                        filesSelection = filesSelection.Union(files).ToArray();
                     }
                     else
                     {
